@@ -1,0 +1,9 @@
+namespace Text_adeventure;
+
+/// <summary>
+/// An empty class.
+/// </summary>
+class Levels
+{
+
+}

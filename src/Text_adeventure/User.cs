@@ -1,0 +1,10 @@
+namespace Text_adeventure
+{
+    /// <summary>
+    /// Holds nothing; game state is kept in User1.
+    /// </summary>
+    class User
+    {
+
+    }
+}
