@@ -119,14 +119,9 @@ class Level2 {
                 case "sleep":
                     Console.WriteLine("The mouse bit you, you get - 1 points");
                     Console.WriteLine("Click on any key to continue");
-                    // A new User1 is created here, so any change to its hit points affects only
-                    // this throwaway object.
-                    User1 user1 = new User1();
+                    User1 user1 = Program.user;
                     int hpuser = user1.userhp;
                     user1.userhp = hpuser - 1;
-                    // This puts back the value read before the subtraction, so the -1 just above
-                    // has no lasting effect even on the local object.
-                    user1.userhp = hpuser;
                     Console.ReadKey(true);
                     room();
                     break;
@@ -168,12 +163,9 @@ class Level2 {
                 case "run away":
                     Console.ForegroundColor = ConsoleColor.Red;
                     Console.WriteLine("The rat ran after you and you got bitten, - 1 points");
-                    User1 u = new User1();
+                    User1 u = Program.user;
                     int hp = u.userhp;
                     u.userhp = hp - 1;
-                    // This restores the value read before the subtraction, so the local object
-                    // ends where it started.
-                    u.userhp = hp;
                     Console.WriteLine("Click on a key to continue");
                     Console.ReadKey(true);
                     room();
@@ -187,12 +179,9 @@ class Level2 {
                 case "assassinate":
                     Console.ForegroundColor = ConsoleColor.Green;
                     Console.WriteLine("Well done! (+ 1 hp)");
-                    User1 u1 = new User1();
+                    User1 u1 = Program.user;
                     int hp1 = u1.userhp;
                     u1.userhp = hp1 + 1;
-                    // The old value is written back here as well, so the +1 shown to the player is
-                    // not kept.
-                    u1.userhp = hp1;
                     Console.WriteLine("Click on a key to continue");
                     Console.ReadKey(true);
                     room();
@@ -330,9 +319,7 @@ class Level2 {
                     Console.Clear();
                     Console.WriteLine("The first riddel is:");
                     Console.WriteLine("What is always in front of you but can’t be seen?");
-                    // The text says 'second' leads back to the first riddle, but here "second"
-                    // shows the second riddle and "first" shows the first.
-                    Console.WriteLine("Type in 'second' to go back to the first riddle:");
+                    Console.WriteLine("Type in 'second' to get another riddle");
                     Console.WriteLine("Click on a key to continue");
                     Console.ReadKey(true);
                     break;

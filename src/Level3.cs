@@ -1,8 +1,10 @@
+using Text_adeventure;
+
 class Level3
 {
     /// <summary>
-    /// Final screen. It prints the count 1, 2, 3 and then exits the process with code 0, so no call
-    /// that led here ever returns.
+    /// Final screen. It runs the fight against Bob, prints the count 1, 2, 3 and then exits the
+    /// process with code 0, so no call that led here ever returns.
     /// </summary>
     public void fight()
     {
@@ -16,6 +18,8 @@ class Level3
         Console.WriteLine("Each monster gets stronger and you get more items after defeating each monster");
         Console.WriteLine("Click on any key to continue...");
         Console.ReadKey(true);
+        Monster1 monster1 = new Monster1();
+        monster1.bob();
         Console.WriteLine("The pink lazer started counting, I think that there is an error");
         Console.WriteLine(plaatjes[22]);
         // These are just the numbers printed as a count. No monster data is read from this array.

@@ -44,12 +44,9 @@ class itemsverzamel
                     Console.Write("(you can heal yourself in the next level)");
                     Console.Write("\nClick on any key to continue:");
                     Console.ReadKey(true);
-                    // Changes to this new User1 are not seen by any other object.
-                    User1 u = new User1();
+                    User1 u = Program.user;
                     int hp = u.blueglitter;
                     u.blueglitter = hp + 1;
-                    // The read value is written back, so the +1 blueglitter above does not last.
-                    u.blueglitter = hp;
                     cheesebool = false;
                     break;
                 case "eat cheese":
@@ -60,8 +57,8 @@ class itemsverzamel
                 case "eat the cheese":
                 case "cheese":
                     Console.ForegroundColor = ConsoleColor.Green;
-                    // Says +1 hp, but no hit points are changed in this branch.
                     Console.WriteLine("You ate the cheese (+1 hp points)");
+                    Program.user.userhp += 1;
                     Console.WriteLine("Click on any key to continue:");
                     Console.ReadKey(true);
                     cheesebool = false;
@@ -76,8 +73,8 @@ class itemsverzamel
                 case "murder the mouse":
                     Console.WriteLine("The mouse is now dead......");
                     Console.ForegroundColor = ConsoleColor.Green;
-                    // Says +1 hp, but no hit points are changed here either.
                     Console.WriteLine("(+1 hp points) for getting cheese");
+                    Program.user.userhp += 1;
                     Console.WriteLine("Click on any key to continue:");
                     Console.ReadKey(true);
                     cheesebool = false;
@@ -124,11 +121,9 @@ class itemsverzamel
                     Console.ForegroundColor = ConsoleColor.Magenta;
                     Console.Write("(You can defeat monsters in the next level)");
                     Console.WriteLine("\nClick on any key to continue:");
-                    User1 user11 = new User1();
+                    User1 user11 = Program.user;
                     int hpglitter = user11.purpleglitter;
                     user11.purpleglitter = hpglitter + 1;
-                    // Writing the old value back cancels the +1 purpleglitter.
-                    user11.purpleglitter = hpglitter;
 
                     Console.ReadKey(true);
                     ishigh = false;
@@ -139,9 +134,7 @@ class itemsverzamel
                 case "pet the cat":
                 case "walk":
                 case "walk away":
-                // This case has two spaces, so "touch it" typed with a single space falls to the
-                // default.
-                case "touch  it":
+                case "touch it":
                 case "pet":
                 case "pet him":
                 case "touch the cat":
@@ -149,9 +142,7 @@ class itemsverzamel
                     Console.WriteLine(plaatjes[17]);
                     Console.WriteLine("Cat is mad because you woke him up he bite you (-5 hp points)");
                     Console.WriteLine("Click on any key to continue:");
-                    User1 user = new User1();
-                    // Unlike the glitter cases, this subtraction is kept, but only on the local
-                    // User1 object, which is dropped at the end of the case.
+                    User1 user = Program.user;
                     user.userhp -= 5;
                     Console.ReadKey(true);
                     ishigh = false;
@@ -168,7 +159,7 @@ class itemsverzamel
                     Console.WriteLine("Don't be violent with the cat!!!!");
                     Console.WriteLine("Cat is mad because you woke him up he bite you (-10 hp points)");
                     Console.WriteLine("Click on any key to continue:");
-                    User1 user1 = new User1();
+                    User1 user1 = Program.user;
                     user1.userhp -= 10;
                     Console.ReadKey(true);
                     ishigh = false;
@@ -207,7 +198,7 @@ class itemsverzamel
                     Console.ForegroundColor = ConsoleColor.Green;
                     Console.WriteLine("You ate the pink chocolate, and you get an energy boost! (+ 5 hp)");
                     Console.WriteLine("Click on any key to continue:");
-                    User1 user2 = new User1();
+                    User1 user2 = Program.user;
                     user2.userhp += 5;
                     Console.ReadKey(true);
                     lk = false;
@@ -217,7 +208,7 @@ class itemsverzamel
                     Console.ForegroundColor = ConsoleColor.Red;
                     Console.WriteLine("You drank the blue drink and got poisoned ohnooo....(-2 hp points)");
                     Console.WriteLine("Click on any key to continue:");
-                    User1 user3 = new User1();
+                    User1 user3 = Program.user;
                     user3.userhp -= 2;
                     Console.ReadKey(true);
                     lk = false;
@@ -293,7 +284,7 @@ class itemsverzamel
                     Console.ForegroundColor = ConsoleColor.Green;
                     Console.WriteLine("You succeeded! (+5 hp points)");
                     Console.WriteLine("Click on any key to continue:");
-                    User1 user4 = new User1();
+                    User1 user4 = Program.user;
                     user4.userhp += 5;
                     Console.ReadKey(true);
                     beez = false;
@@ -304,7 +295,7 @@ class itemsverzamel
                     Console.ForegroundColor = ConsoleColor.Green;
                     Console.WriteLine("You ran away and are safe (5+ hp points)");
                     Console.WriteLine("Click on any key to continue:");
-                    User1 user5 = new User1();
+                    User1 user5 = Program.user;
                     user5.userhp += 5;
                     Console.ReadKey(true);
                     beez = false;
@@ -321,7 +312,7 @@ class itemsverzamel
                     Console.ForegroundColor = ConsoleColor.Red;
                     Console.WriteLine("The bee has stung you (-5 hp points)");
                     Console.WriteLine("Click on any key to continue:");
-                    User1 user6 = new User1();
+                    User1 user6 = Program.user;
                     user6.userhp -= 5;
                     Console.ReadKey(true);
                     beez = false;
@@ -376,7 +367,7 @@ class itemsverzamel
                         Console.WriteLine("You ate the ice cream and now you get (+1 hp points)");
                         food.Remove("1. ice cream");
                         Console.WriteLine("Click on any key to continue");
-                        User1 user = new User1();
+                        User1 user = Program.user;
                         user.userhp += 1;
                         icecream = false;
                     }
@@ -397,7 +388,7 @@ class itemsverzamel
                         Console.WriteLine("You get (+2 hp points for eating)");
                         food.Remove("2. cupcake");
                         Console.WriteLine("Click on any key to continue");
-                        User1 user1 = new User1();
+                        User1 user1 = Program.user;
                         user1.userhp += 2;
                         cupcake = false;
                     }
@@ -419,7 +410,7 @@ class itemsverzamel
                         Console.WriteLine("Do you want to eat anything else?");
                         food.Remove("3. Happy meal");
                         Console.WriteLine("Click on any key to continue");
-                        User1 user1 = new User1();
+                        User1 user1 = Program.user;
                         user1.userhp += 3;
                         happymeal = false;
                     }
@@ -441,12 +432,9 @@ class itemsverzamel
                         Console.WriteLine("You get (+1 hp points)");
                         Console.WriteLine("Click on any key to continue");
                         food.Remove("4. tea");
-                        User1 user1 = new User1();
+                        User1 user1 = Program.user;
                         int inch = user1.userhp;
                         user1.userhp = inch + 1;
-                        // The old value is written back, so the +1 from tea is lost even on the
-                        // local object.
-                        user1.userhp = inch;
                         tea = false;
                     }
                     else

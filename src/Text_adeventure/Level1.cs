@@ -2,12 +2,6 @@ namespace Text_adeventure;
 class Level1
 {
     /// <summary>
-    /// The field initializer calls ReadLine whenever a Level1 is constructed, so creating one waits
-    /// for a line of input before riddles() can run.
-    /// </summary>
-    public string userinput = Console.ReadLine().ToLower();
-
-    /// <summary>
     /// Level 1 has two riddles. Solving the first jumps straight to level 2, "next" moves to the
     /// second riddle, and solving the second leads to level 2 after its loop.
     /// </summary>
@@ -57,8 +51,6 @@ class Level1
                     break;
                 case "previous":
                     Console.Clear();
-                    // "previous" builds a new Level1, and its field initializer reads one extra
-                    // line of input before the first riddle shows again.
                     Level1 level1 = new Level1();
                     level1.riddles();
                     break;

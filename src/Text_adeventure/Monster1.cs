@@ -52,23 +52,20 @@ namespace Text_adeventure
         }
 
         /// <summary>
-        /// Bob's turn. Damage depends on a fresh User1, whose userhp always starts at 100.
+        /// Bob's turn. Damage depends on the player's hp.
         /// </summary>
         public void bobActie(Monster1 pMonster)
         {
             Console.ForegroundColor = ConsoleColor.Magenta;
             string ascii = File.ReadAllText("ascii.txt");
             string[] ascii1 = ascii.Split("§");
-            // This User1 is new on every call, so damage taken here is not kept anywhere else and
-            // is lost when the method returns.
-            User1 user = new User1();
+            User1 user = Program.user;
 
             bool loop = true;
 
             while (loop)
             {
-                // Above 60 Bob deals 20, below 35 he deals 5, and from 35 to 60 he misses. With a
-                // fresh 100 hp the first branch is taken.
+                // Above 60 Bob deals 20, below 35 he deals 5, and from 35 to 60 he misses.
                 if (user.userhp > 60)
                 {
                     user.userhp = user.userhp - 20;
@@ -99,11 +96,12 @@ namespace Text_adeventure
                     Console.ReadKey(true);
                     kiesActie(pMonster);
                 }
+                loop = pMonster.BobHp > 0;
             }
         }
         /// <summary>
-        /// Shows the menu, reads one choice and applies it. The four item cases end by handing the
-        /// turn to Bob or by checking for victory.
+        /// Shows the menu, reads choices until one of the four items is chosen and applies it. The
+        /// four item cases end by handing the turn to Bob or by checking for victory.
         /// </summary>
         public Actie kiesActie(Monster1 pMonster)
         {
@@ -122,22 +120,17 @@ namespace Text_adeventure
             Console.WriteLine("4 = viscacha");
             Console.WriteLine($"Bob hp = {e}");
 
-            // Input is lower-cased, so "Show Items" also matches the "show items" case.
-            string actie = Console.ReadLine().ToLower();
-
-
-            // actie is read once before the loop. The "show items" and default cases break back
-            // into the loop with the same value and never read again.
+            // The "show items" and default cases break back into the loop, which reads a new choice.
             bool loop = true;
             while (loop)
             {
+                // Input is lower-cased, so "Show Items" also matches the "show items" case.
+                string actie = Console.ReadLine().ToLower();
                 User1 item1;
                 switch (actie)
                 {
                     case "1":
-                        // A fresh User1 has blueglitter 0, so the "no healing items" message is
-                        // printed before Bob acts.
-                        item1 = new User1();
+                        item1 = Program.user;
                         int blueglitter = item1.blueglitter;
 
                         Console.ForegroundColor = ConsoleColor.Red;
@@ -166,9 +159,7 @@ namespace Text_adeventure
                         return Actie.blueglitter;
 
                     case "2":
-                        item1 = new User1();
-                        // purpleglitter defaults to 0 on a new User1, so the damage branch is
-                        // reached only if that default changes.
+                        item1 = Program.user;
                         int purpleglitter = item1.purpleglitter;
 
                         Console.ForegroundColor = ConsoleColor.Red;
@@ -190,12 +181,12 @@ namespace Text_adeventure
                             Console.WriteLine("Click on any key to continue");
                             Console.ReadKey(true);
                         }
-                        playerAttack();
+                        pMonster.playerAttack();
                         return Actie.purpleglitter;
 
                     case "3":
 
-                        item1 = new User1();
+                        item1 = Program.user;
                         int greenglitter = item1.greenglitter;
 
                         Console.ForegroundColor = ConsoleColor.Red;
@@ -217,14 +208,12 @@ namespace Text_adeventure
                             Console.WriteLine("Click ón any key to continue");
                             Console.ReadKey(true);
                         }
-                        playerAttack();
+                        pMonster.playerAttack();
                         return Actie.greenglitter;
 
                     case "4":
 
-                        item1 = new User1();
-                        // viscacha starts at 3, so this is the item that actually reaches the
-                        // damage branch.
+                        item1 = Program.user;
                         int viscacha = item1.viscacha;
 
                         Console.ForegroundColor = ConsoleColor.Red;
@@ -250,7 +239,7 @@ namespace Text_adeventure
                         }
 
                         // Unlike the other items, there is no key wait before the victory check.
-                        playerAttack();
+                        pMonster.playerAttack();
                         return Actie.viscacha;
 
                     case "show items":
@@ -274,7 +263,7 @@ namespace Text_adeventure
         /// </summary>
         public void bob()
         {
-            User1 user = new User1();
+            User1 user = Program.user;
             int user1 = user.userhp;
 
             Monster1 monster = new Monster1();
@@ -306,6 +295,7 @@ namespace Text_adeventure
                     Console.ReadKey(true);
 
                     kiesActie(monster);
+                    loop = monster.BobHp > 0;
                 }
             } while (loop);
 
@@ -314,7 +304,7 @@ namespace Text_adeventure
         }
         public void showitems(Monster1 monster1)
         {
-            User1 user = new User1();
+            User1 user = Program.user;
             Console.ForegroundColor = ConsoleColor.Magenta;
             int userhp = user.userhp;
             int blueglitter = user.blueglitter;
@@ -324,10 +314,6 @@ namespace Text_adeventure
             Console.WriteLine($"your hp = {userhp}\nblueglitter = {blueglitter}\npurpleglitter = {purpleglitter}\ngreenglitter = {greenglitter}\nviscacha = {viscacha}");
             Console.WriteLine("Click on a key to go back.");
             Console.ReadKey(true);
-
-            // Returning from the item view starts bob() again with a new monster at 85 hp.
-            bob();
-
         }
     }
 }

@@ -6,6 +6,11 @@ namespace Text_adeventure
     class Program
     {
         /// <summary>
+        /// The one player of the game; every scene reads and changes this User1.
+        /// </summary>
+        public static User1 user = new User1();
+
+        /// <summary>
         /// Entry point. It creates a Program instance because start() is not static.
         /// </summary>
         static void Main(string[] args)

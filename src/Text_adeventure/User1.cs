@@ -1,8 +1,8 @@
 namespace Text_adeventure
 {
     /// <summary>
-    /// Every new instance starts at 100 hp, 3 viscachas and zero of each glitter, and callers
-    /// create a new one each time.
+    /// The player's hp and items. One instance, Program.user, starts at 100 hp, 3 viscachas and
+    /// zero of each glitter and is kept for the whole game.
     /// </summary>
     public class User1
     {

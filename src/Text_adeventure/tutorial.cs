@@ -59,13 +59,9 @@ namespace Text_adeventure
                             Console.ForegroundColor = ConsoleColor.DarkRed;
                             Console.WriteLine("You really thought you ate?");
                             Console.WriteLine(" - points for being lazy (-1)");
-                            User1 user = new User1();
+                            User1 user = Program.user;
                             int userhp = user.userhp;
-                            // Assigning the saved value back right after undoes the -1, and the
-                            // User1 is discarded, so the printed point change has no lasting
-                            // effect.
                             user.userhp = userhp - 1;
-                            user.userhp = userhp;
                             break;
                         }
 
@@ -75,12 +71,9 @@ namespace Text_adeventure
                             Console.WriteLine("You ate an apple..");
                             Console.WriteLine(ascii12[6]);
                             Console.WriteLine("+ 1 point");
-                            User1 user = new User1();
+                            User1 user = Program.user;
                             int userhp = user.userhp;
-                            // As with "sleep", the +1 is overwritten straight away, so userhp
-                            // stays 100.
                             user.userhp = userhp + 1;
-                            user.userhp = userhp;
                             break;
                         }
 
