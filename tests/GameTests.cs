@@ -13,9 +13,8 @@ public class GameTests
     const string ToLevel2 = "Anna\nopen\nxxwindow\n";
     const string SafeAndDoor = "left\ncode\n1999\nxforward\nkey\nunlock\nx";
     const string ToItems = ToLevel2 + SafeAndDoor + "xx";
-    const string ToBox = "yes\nxx";
-    const string Kitchen = "done\nx";
-    const string ToLevel3 = Kitchen + "x";
+    const string OpenBox = "yes\nxx";
+    const string ToLevel3 = "done\nxx";
 
     static (string Output, int ExitCode) Play(string input)
     {
@@ -129,7 +128,7 @@ public class GameTests
     [Fact]
     public void ItemScenesAndKitchenLeadToLevel3()
     {
-        var (output, _) = Play(ToItems + "dance\nskip\nx" + "touch it\nx" + "drink\nx" + "no\n" + ToBox + "stare\nx"
+        var (output, _) = Play(ToItems + "dance\nskip\nx" + "touch it\nx" + "drink\nx" + "no\n" + OpenBox + "stare\nx"
             + "1\nx1\nxpizza\nx" + ToLevel3 + "\nx");
 
         AssertInOrder(output, "Try something else", "Nothing happened, too bad.....",
@@ -143,7 +142,7 @@ public class GameTests
     [Fact]
     public void FightAgainstBobIsWonAndTheEndingFollows()
     {
-        var (output, exitCode) = Play(ToItems + "skip\nx" + "skip\nx" + "skip\nx" + ToBox + "skip\nx" + ToLevel3
+        var (output, exitCode) = Play(ToItems + "skip\nx" + "skip\nx" + "skip\nx" + OpenBox + "skip\nx" + ToLevel3
             + "show items\nx" + "\nx" + "dance\nx" + "show items\nx" + "1\nx" + "4\nx" + "4\nx" + "4\nx" + "4\nxx" + "x" + "xx");
 
         AssertInOrder(output, "this monster hp = 85", "your hp = 100", "The fight will now begin!", "Bob hp = 85",
@@ -158,7 +157,7 @@ public class GameTests
     [Fact]
     public void EndingCountsAndExitsAfterBobIsBroughtToZero()
     {
-        var (output, exitCode) = Play(ToItems + "skip\nx" + "sleep\nx" + "skip\nx" + ToBox + "skip\nx" + ToLevel3
+        var (output, exitCode) = Play(ToItems + "skip\nx" + "sleep\nx" + "skip\nx" + OpenBox + "skip\nx" + ToLevel3
             + "\nx" + "1\nx" + "2\nxx" + "2\nxx" + "2\nxx" + "2\nxx" + "4\nxx" + "x" + "xx");
 
         AssertInOrder(output, "You did damage to the monster! (monster gets -15 points)", "Bob hp = 25",
@@ -170,7 +169,7 @@ public class GameTests
     [Fact]
     public void OnePlayerKeepsHpAndItemsIntoTheFight()
     {
-        var (output, _) = Play("Anna\neat\nopen\nxxwindow\n" + SafeAndDoor + "xx" + "steal\nx" + "sleep\nx" + "eat\nx" + ToBox + "skip\nx"
+        var (output, _) = Play("Anna\neat\nopen\nxxwindow\n" + SafeAndDoor + "xx" + "steal\nx" + "sleep\nx" + "eat\nx" + OpenBox + "skip\nx"
             + "2\nx" + ToLevel3 + "show items\nx" + "\nx" + "1\nxx" + "2\nxx" + "show items\nx");
 
         AssertInOrder(output, "your hp = 108\r\nblueglitter = 1\r\npurpleglitter = 1",
