@@ -128,24 +128,24 @@ public class GameTests
     [Fact]
     public void ItemScenesAndKitchenLeadToLevel3()
     {
-        var (output, _) = Play(ToItems + "dance\nskip\nx" + "touch it\nx" + "drink\nx" + "no\n" + OpenBox + "stare\nx"
-            + "1\nx1\nxpizza\nx" + ToLevel3 + "\nx");
+        var (output, _) = Play(ToItems + "dance\neat\nx" + "touch it\nx" + "drink\nx" + "no\n" + OpenBox + "stare\nx"
+            + "1\nx1\nx4\nxpizza\nx" + ToLevel3 + "show items\nx" + "\nx");
 
-        AssertInOrder(output, "Try something else", "Nothing happened, too bad.....",
+        AssertInOrder(output, "Try something else", "You ate the cheese (+1 hp points)",
             "Cat is mad because you woke him up he bite you (-5 hp points)", "You drank the blue drink and got poisoned",
             "You cannot skip...", "Bee turns out evil ohnoo...", "The bee has stung you (-5 hp points)",
             "You ate the ice cream and now you get (+1 hp points)", "You already ate ice cream...",
             "Don't you want to eat? You are hungry....(type 1,2,3 or 4)", "You typed in done....",
-            "Congratulations to making it to level 3!!", "this monster hp = 85", "Bob hp = 85");
+            "Congratulations to making it to level 3!!", "this monster hp = 85", "your hp = 91", "Bob hp = 85");
     }
 
     [Fact]
     public void FightAgainstBobIsWonAndTheEndingFollows()
     {
-        var (output, exitCode) = Play(ToItems + "skip\nx" + "skip\nx" + "skip\nx" + OpenBox + "skip\nx" + ToLevel3
+        var (output, exitCode) = Play(ToItems + "kill\nx" + "skip\nx" + "skip\nx" + OpenBox + "skip\nx" + ToLevel3
             + "show items\nx" + "\nx" + "dance\nx" + "show items\nx" + "1\nx" + "4\nx" + "4\nx" + "4\nx" + "4\nxx" + "x" + "xx");
 
-        AssertInOrder(output, "this monster hp = 85", "your hp = 100", "The fight will now begin!", "Bob hp = 85",
+        AssertInOrder(output, "this monster hp = 85", "your hp = 101", "The fight will now begin!", "Bob hp = 85",
             "Try something else.", "viscacha = 3", "You don't have any healing items", "Bob attacked you! (- 20 hp)",
             "Your viscacha did attack!!", "Bob hp = 60", "Bob missed his attack!", "Bob hp = 10",
             "You defeated bob congrats!", "You found yourself in a maze..", "The pink lazer started counting");
@@ -169,12 +169,12 @@ public class GameTests
     [Fact]
     public void OnePlayerKeepsHpAndItemsIntoTheFight()
     {
-        var (output, _) = Play("Anna\neat\nopen\nxxwindow\n" + SafeAndDoor + "xx" + "steal\nx" + "sleep\nx" + "eat\nx" + OpenBox + "skip\nx"
+        var (output, _) = Play("Anna\neat\nsleep\nopen\nxxwindow\n" + "right\npet\nxright\nrun\nkill\nxright\nrun\nhide\nx" + SafeAndDoor + "xx" + "steal\nx" + "sleep\nx" + "eat\nx" + OpenBox + "skip\nx"
             + "2\nx" + ToLevel3 + "show items\nx" + "\nx" + "1\nxx" + "2\nxx" + "show items\nx");
 
-        AssertInOrder(output, "your hp = 108\r\nblueglitter = 1\r\npurpleglitter = 1",
+        AssertInOrder(output, "your hp = 106\r\nblueglitter = 1\r\npurpleglitter = 1",
             "You decided to heal yourself", "Bob attacked you! (- 20 hp)",
             "You did damage to the monster! (monster gets -15 points)", "Bob attacked you! (- 20 hp)", "Bob hp = 70",
-            "your hp = 83");
+            "your hp = 81");
     }
 }
