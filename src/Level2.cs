@@ -398,8 +398,6 @@ class Level2 {
     public void lLock()
     {
         Console.Clear();
-        // This local User1 is created but not used anywhere in this method.
-        User1 u = new User1();
         string lines = File.ReadAllText("ascii.txt");
         string[] plaatjes = lines.Split("§");
         bool leftbool = true;

@@ -31,9 +31,6 @@ namespace Text_adeventure
                 Console.WriteLine("You found yourself in a maze..");
                 Console.WriteLine("Click on any key to continue..");
                 Console.ReadKey(true);
-                // Creating a Program does not call start(), so this does not restart the game;
-                // execution returns to the caller.
-                Program program = new Program();
                 return;
 
             }
@@ -47,7 +44,6 @@ namespace Text_adeventure
                 Console.WriteLine("You found yourself in a maze..");
                 Console.WriteLine("Click on any key to continue..");
                 Console.ReadKey(true);
-                Program program = new Program();
             }
         }
 
@@ -108,17 +104,13 @@ namespace Text_adeventure
             string ascii = File.ReadAllText("ascii.txt");
             string[] ascii1 = ascii.Split("§");
 
-            // The hp is captured before the menu prints, so the shown value is from the start of
-            // this turn.
-            int e = pMonster.BobHp;
-
             Console.Clear();
             Console.ForegroundColor = ConsoleColor.Magenta;
             Console.WriteLine("1 = blue glitter (heal yourself)");
             Console.WriteLine("2 = purple glitter (monster gets dizzy)");
             Console.WriteLine("3 = green glitter (attack)");
             Console.WriteLine("4 = viscacha");
-            Console.WriteLine($"Bob hp = {e}");
+            Console.WriteLine($"Bob hp = {pMonster.BobHp}");
 
             // The "show items" and default cases break back into the loop, which reads a new choice.
             bool loop = true;
@@ -263,11 +255,7 @@ namespace Text_adeventure
         /// </summary>
         public void bob()
         {
-            User1 user = Program.user;
-            int user1 = user.userhp;
-
             Monster1 monster = new Monster1();
-            int e = monster.BobHp;
 
             bool loop = true;
 

@@ -31,7 +31,6 @@ namespace Text_adeventure
 
             while (loop)
             {
-                string[] ascii12 = asciii1.Split("§");
                 // ReadLine returns null at end of input, and ToLower on null throws.
                 string actie = Console.ReadLine().ToLower();
 
@@ -49,7 +48,7 @@ namespace Text_adeventure
                     case "clue":
                         {
                             Console.ForegroundColor = ConsoleColor.DarkGreen;
-                            Console.WriteLine(ascii12[5]);
+                            Console.WriteLine(ascii2[5]);
                             Console.WriteLine("The clue = you have to open something.");
                             break;
                         }
@@ -69,7 +68,7 @@ namespace Text_adeventure
                         {
                             Console.ForegroundColor = ConsoleColor.Green;
                             Console.WriteLine("You ate an apple..");
-                            Console.WriteLine(ascii12[6]);
+                            Console.WriteLine(ascii2[6]);
                             Console.WriteLine("+ 1 point");
                             User1 user = Program.user;
                             int userhp = user.userhp;
