@@ -120,8 +120,7 @@ class Level2 {
                     Console.WriteLine("The mouse bit you, you get - 1 points");
                     Console.WriteLine("Click on any key to continue");
                     User1 user1 = Program.user;
-                    int hpuser = user1.userhp;
-                    user1.userhp = hpuser - 1;
+                    user1.userhp -= 1;
                     Console.ReadKey(true);
                     room();
                     break;
@@ -164,8 +163,7 @@ class Level2 {
                     Console.ForegroundColor = ConsoleColor.Red;
                     Console.WriteLine("The rat ran after you and you got bitten, - 1 points");
                     User1 u = Program.user;
-                    int hp = u.userhp;
-                    u.userhp = hp - 1;
+                    u.userhp -= 1;
                     Console.WriteLine("Click on a key to continue");
                     Console.ReadKey(true);
                     room();
@@ -180,8 +178,7 @@ class Level2 {
                     Console.ForegroundColor = ConsoleColor.Green;
                     Console.WriteLine("Well done! (+ 1 hp)");
                     User1 u1 = Program.user;
-                    int hp1 = u1.userhp;
-                    u1.userhp = hp1 + 1;
+                    u1.userhp += 1;
                     Console.WriteLine("Click on a key to continue");
                     Console.ReadKey(true);
                     room();

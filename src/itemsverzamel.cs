@@ -45,8 +45,7 @@ class itemsverzamel
                     Console.Write("\nClick on any key to continue:");
                     Console.ReadKey(true);
                     User1 u = Program.user;
-                    int hp = u.blueglitter;
-                    u.blueglitter = hp + 1;
+                    u.blueglitter += 1;
                     cheesebool = false;
                     break;
                 case "eat cheese":
@@ -122,8 +121,7 @@ class itemsverzamel
                     Console.Write("(You can defeat monsters in the next level)");
                     Console.WriteLine("\nClick on any key to continue:");
                     User1 user11 = Program.user;
-                    int hpglitter = user11.purpleglitter;
-                    user11.purpleglitter = hpglitter + 1;
+                    user11.purpleglitter += 1;
 
                     Console.ReadKey(true);
                     ishigh = false;
@@ -433,8 +431,7 @@ class itemsverzamel
                         Console.WriteLine("Click on any key to continue");
                         food.Remove("4. tea");
                         User1 user1 = Program.user;
-                        int inch = user1.userhp;
-                        user1.userhp = inch + 1;
+                        user1.userhp += 1;
                         tea = false;
                     }
                     else

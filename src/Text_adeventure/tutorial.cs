@@ -59,8 +59,7 @@ namespace Text_adeventure
                             Console.WriteLine("You really thought you ate?");
                             Console.WriteLine(" - points for being lazy (-1)");
                             User1 user = Program.user;
-                            int userhp = user.userhp;
-                            user.userhp = userhp - 1;
+                            user.userhp -= 1;
                             break;
                         }
 
@@ -71,8 +70,7 @@ namespace Text_adeventure
                             Console.WriteLine(ascii2[6]);
                             Console.WriteLine("+ 1 point");
                             User1 user = Program.user;
-                            int userhp = user.userhp;
-                            user.userhp = userhp + 1;
+                            user.userhp += 1;
                             break;
                         }
 
