@@ -210,10 +210,10 @@ class Level2 {
         Console.Clear();
         string lines = File.ReadAllText("ascii.txt");
         string[] plaatjes = lines.Split("§");
-        bool lk = true;
+        bool paintingbool = true;
         // This flag stays true until the safe has opened.
         bool leftboolnomorerun = true;
-        while (lk)
+        while (paintingbool)
         {
             Console.ForegroundColor = ConsoleColor.Magenta;
             Console.WriteLine(plaatjes[4]);
@@ -248,7 +248,7 @@ class Level2 {
                 case "code":
                     // This leaves the painting loop without a message, and the code prompt below
                     // follows.
-                    lk = false;
+                    paintingbool = false;
                     break;
                 default:
                     Console.ForegroundColor = ConsoleColor.Red;
@@ -259,8 +259,8 @@ class Level2 {
         while (leftboolnomorerun)
         {
             Console.WriteLine("Type in the code that you found:\nOr type 'go back' to go back.");
-            string leftance = Console.ReadLine().ToLower();
-            switch (leftance)
+            string code = Console.ReadLine().ToLower();
+            switch (code)
             {
                 // The code is compared as a string. Because of ToLower, digits pass through
                 // unchanged.
@@ -364,14 +364,14 @@ class Level2 {
     public void forwards()
     {
         Console.Clear();
-        bool fl = true;
-        while (fl)
+        bool doorbool = true;
+        while (doorbool)
         {
             Console.ForegroundColor = ConsoleColor.Magenta;
             Console.WriteLine("You found a door, find the key to open the door:");
             Console.WriteLine("If you already have the key then type 'key'");
-            string flance = Console.ReadLine().ToLower();
-            switch (flance)
+            string door = Console.ReadLine().ToLower();
+            switch (door)
             {
                 case "key":
                     lLock();
@@ -397,15 +397,15 @@ class Level2 {
         Console.Clear();
         string lines = File.ReadAllText("ascii.txt");
         string[] plaatjes = lines.Split("§");
-        bool leftbool = true;
+        bool lockbool = true;
         Console.WriteLine(plaatjes[13]);
-        while (leftbool)
+        while (lockbool)
         {
             Console.ForegroundColor = ConsoleColor.Magenta;
             Console.WriteLine("The door has an lock, what do you want to do?");
             Console.WriteLine("Type 'clue' if you need one");
-            string leftboolance = Console.ReadLine().ToLower();
-            switch (leftboolance)
+            string lockanswer = Console.ReadLine().ToLower();
+            switch (lockanswer)
             {
                 case "unlock":
                     sleutel();
