@@ -27,9 +27,7 @@ class itemsverzamel
         Console.WriteLine(plaatjes[15]);
         Console.WriteLine("The mouse started eating your cheese....\nWhat do you want to do?");
         Console.WriteLine("Type 'skip' and then you get nothing.....");
-        // Each flag controls one loop below: cheesebool for the cheese, ishigh for the cat, lk for
-        // the food and drink, and h for the box.
-        bool cheesebool = true, ishigh = true, h = true, lk = true;
+        bool cheesebool = true, catbool = true, boxbool = true, chocolatebool = true;
         while (cheesebool)
         {
             string choice = Console.ReadLine().ToLower();
@@ -106,7 +104,7 @@ class itemsverzamel
         Console.WriteLine("What do you want to do?");
         Console.WriteLine("Remember you can always skip but then you get nothing...");
 
-        while (ishigh)
+        while (catbool)
         {
             string cat = Console.ReadLine().ToLower();
             switch (cat)
@@ -124,7 +122,7 @@ class itemsverzamel
                     user11.purpleglitter += 1;
 
                     Console.ReadKey(true);
-                    ishigh = false;
+                    catbool = false;
                     break;
                 case "touch":
                 case "wake him":
@@ -143,7 +141,7 @@ class itemsverzamel
                     User1 user = Program.user;
                     user.userhp -= 5;
                     Console.ReadKey(true);
-                    ishigh = false;
+                    catbool = false;
                     break;
                 case "hit the cat":
                 case "kill":
@@ -160,12 +158,12 @@ class itemsverzamel
                     User1 user1 = Program.user;
                     user1.userhp -= 10;
                     Console.ReadKey(true);
-                    ishigh = false;
+                    catbool = false;
                     break;
                 case "skip":
                     Console.WriteLine("You typed skip...\nClick on any key to continue....");
                     Console.ReadKey(true);
-                    ishigh = false;
+                    catbool = false;
                     break;
                 default:
                     Console.ForegroundColor = ConsoleColor.Red;
@@ -183,7 +181,7 @@ class itemsverzamel
         Console.WriteLine("You found pink chocolate and a blue drink??");
         Console.WriteLine("Isn't everything pink in this world?");
         Console.WriteLine("Be careful with your decisions!!\nWhat do you want to do?");
-        while (lk)
+        while (chocolatebool)
         {
             string chocolateanddrink = Console.ReadLine().ToLower();
             switch (chocolateanddrink)
@@ -199,7 +197,7 @@ class itemsverzamel
                     User1 user2 = Program.user;
                     user2.userhp += 5;
                     Console.ReadKey(true);
-                    lk = false;
+                    chocolatebool = false;
                     break;
                 case "drink":
                 case "blue drink":
@@ -209,12 +207,12 @@ class itemsverzamel
                     User1 user3 = Program.user;
                     user3.userhp -= 2;
                     Console.ReadKey(true);
-                    lk = false;
+                    chocolatebool = false;
                     break;
                 case "skip":
                     Console.WriteLine("You typed skip...\nClick on any key to continue....");
                     Console.ReadKey(true);
-                    lk = false;
+                    chocolatebool = false;
                     break;
                 default:
                     Console.ForegroundColor = ConsoleColor.Red;
@@ -230,7 +228,7 @@ class itemsverzamel
 
         // The box cannot be refused. Every "no" answer keeps the loop going, and only a "yes" form
         // ends it.
-        while (h)
+        while (boxbool)
         {
             string box = Console.ReadLine().ToLower();
             switch (box)
@@ -251,7 +249,7 @@ class itemsverzamel
                     Console.WriteLine("Bee turns out evil ohnoo...");
                     Console.WriteLine("Click on any key to continue:");
                     Console.ReadKey(true);
-                    h = false;
+                    boxbool = false;
                     break;
                 case "nah":
                 case "skip":

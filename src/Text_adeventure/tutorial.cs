@@ -15,10 +15,10 @@ namespace Text_adeventure
         {
             // ascii.txt is read from the working directory, so it must sit next to the executable
             // or this line throws.
-            string asciii1 = File.ReadAllText("ascii.txt");
-            string[] ascii2 = asciii1.Split("§");
+            string lines = File.ReadAllText("ascii.txt");
+            string[] plaatjes = lines.Split("§");
             Console.ForegroundColor = ConsoleColor.Magenta;
-            Console.WriteLine(ascii2[7]);
+            Console.WriteLine(plaatjes[7]);
             Console.WriteLine("Welcome, please enter your name:");
             string naam = Console.ReadLine();
             Console.Clear();
@@ -48,7 +48,7 @@ namespace Text_adeventure
                     case "clue":
                         {
                             Console.ForegroundColor = ConsoleColor.DarkGreen;
-                            Console.WriteLine(ascii2[5]);
+                            Console.WriteLine(plaatjes[5]);
                             Console.WriteLine("The clue = you have to open something.");
                             break;
                         }
@@ -67,7 +67,7 @@ namespace Text_adeventure
                         {
                             Console.ForegroundColor = ConsoleColor.Green;
                             Console.WriteLine("You ate an apple..");
-                            Console.WriteLine(ascii2[6]);
+                            Console.WriteLine(plaatjes[6]);
                             Console.WriteLine("+ 1 point");
                             User1 user = Program.user;
                             user.userhp += 1;
